@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class DestroCoin : MonoBehaviour {
+
+	void OnBecameInvisible () {
+		Destroy (this.gameObject);
+		}
+	}

@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class MoveLevel : MonoBehaviour 
+{
+	
+	// Use this for initialization
+	void Start () 
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+    {
+        if (!CharacterController.isStuck)
+        {
+            if (transform.position.x > -16)
+            {
+                transform.Translate(-0.0035f, 0f, 0f);
+            }
+        }
+
+	} 
+       
+}
