@@ -93,6 +93,7 @@ namespace UnityEngine
 			objects.Remove(gameObject);
 			invokes.RemoveAll(i => i.script.gameObject == gameObject);
 			foreach (Transform child in gameObject.transform) Destroy(child.gameObject, 0);
+			gameObject.transform.parent = null;
 		}
 
 		// Ends the scene and has the host build the one named, as Application.LoadLevel does at the end of a frame.
