@@ -33,7 +33,6 @@ namespace UnityEngine
 		public void SetBool(string name, bool value) => parameters[name] = value;
 		public bool GetBool(string name) => parameters.TryGetValue(name, out var v) && (bool)v;
 		public void SetFloat(string name, float value) => parameters[name] = value;
-		public float GetFloat(string name) => parameters.TryGetValue(name, out var v) ? (float)v : 0;
 	}
 
 	public class AudioClip : Object { }

@@ -171,7 +171,7 @@ namespace UnityEngine
 
 	public enum KeyCode { Space, Escape, LeftArrow, RightArrow }
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary }
 
 	public struct Touch
 	{
