@@ -88,11 +88,8 @@ public class CoinTests : GameTest
 	[Fact]
 	public void X_CRSGivesOneCoinControllerToAllOrToEachNamedGroup()
 	{
-		Game.Click("Play");
-		Game.Wait(1);
 		Random.InitState(7);
-		Game.Click("Level1");
-		Game.Frame();
+		EnterLevel1();
 		string[] Controllers(string group, string child) =>
 			Obj(group).transform.Cast<Transform>().Where(c => c.name == child).Select(c => c.GetComponent<Animator>().runtimeAnimatorController.name).Distinct().ToArray();
 		var names = new[] { "Orange_Coin_0", "Green_Coin_0", "Blue_Coin_0", "Simple_Coin_0" };
@@ -104,11 +101,8 @@ public class CoinTests : GameTest
 	[Fact]
 	public void RandomVegPicksFromItsGroupSetsItLowerAndMirrors()
 	{
-		Game.Click("Play");
-		Game.Wait(1);
 		Random.InitState(3);
-		Game.Click("Level1");
-		Game.Frame();
+		EnterLevel1();
 		var lower = new Dictionary<string, float> { ["bush"] = 0, ["cactus-S-1"] = -0.2f, ["cactus-S-2"] = -0.2f, ["cactus-S-3"] = 0, ["cactus-S-4"] = -0.1f, ["flower"] = -0.1f };
 		foreach (var (name, kinds) in new[] { ("veg", "bush flower"), ("vegBush", "bush"), ("vegCactus", "cactus"), ("vegFlower", "flower") })
 		{

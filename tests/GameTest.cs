@@ -26,11 +26,18 @@ public abstract class GameTest
 
 	protected static GameObject Monster => Obj("Monster");
 
-	protected static void PlayLevel1()
+	protected static void EnterLevel1(bool mobile = false)
 	{
+		Application.isMobilePlatform = mobile;
 		Game.Click("Play");
 		Game.Wait(1);
 		Game.Click("Level1");
+		Game.Frame();
+	}
+
+	protected static void PlayLevel1()
+	{
+		EnterLevel1();
 		Game.Click("TapToStart");
 	}
 

@@ -6,14 +6,6 @@ public class LevelTests : GameTest
 {
 	static CharacterController Character => Monster.GetComponent<CharacterController>();
 
-	void EnterLevel1(bool mobile = false)
-	{
-		Application.isMobilePlatform = mobile;
-		Game.Click("Play");
-		Game.Wait(1);
-		Game.Click("Level1");
-	}
-
 	[Theory]
 	[InlineData("click", false)]
 	[InlineData("Space", false)]
@@ -40,6 +32,7 @@ public class LevelTests : GameTest
 	public void TheMonsterRunsAtMaxSpeedAndTheLevelMoverShiftsDownToMinus16()
 	{
 		PlayLevel1();
+		Game.Wait(0.1f);
 		var background = Obj("Background").transform;
 		var start = background.position.x;
 		Game.Wait(1);
