@@ -30,6 +30,9 @@ public class CoinTests : GameTest
 	public void CoinBounceBobsAroundTheOffsetsEachWay()
 	{
 		PlayLevel1StandingStill();
+		Obj("bounceCoin").GetComponent<CoinBounce>().xOffSet = 0.5f;
+		Obj("bounceCoinSide").GetComponent<CoinBounce>().yOffSet = 0.5f;
+		Obj("bounceCoinBack").GetComponent<CoinBounce>().yOffSet = 0.5f;
 		Game.Wait(1);
 		float t = Time.time, wave = MathF.Sin(t * 3) * 0.3f;
 		Assert.Equal((8f, -1.5f + wave), (At("bounceCoin").x, At("bounceCoin").y));

@@ -39,6 +39,13 @@ public class LevelTests : GameTest
 		Assert.Equal(4, Monster.GetComponent<Rigidbody2D>().velocity.x);
 		Assert.Equal(start - 50 * 0.0035f, background.position.x, 0.001);
 
+		CharacterController.canMove = false;
+		Game.Frame();
+		var paused = background.position.x;
+		Game.Wait(0.1f);
+		Assert.Equal(paused, background.position.x);
+		CharacterController.canMove = true;
+
 		background.position = new Vector3(-16, 0, 0);
 		Game.Wait(0.1f);
 		Assert.Equal(-16, background.position.x);
@@ -228,9 +235,12 @@ public class LevelTests : GameTest
 	}
 
 	[Fact]
-	public void EachLevelStartLoadsABannerAndAnInterstitial()
+	public void EachLevelStartLoadsABannerAndAnInterstitialThatLeavingDestroys()
 	{
 		PlayLevel1();
-		Assert.Equal(new[] { "ad: BannerView YOUR_BANNER_AD_UNIT_ID loaded", "ad: InterstitialAd YOUR_INTERSTITIAL_AD_UNIT_ID loaded" }, Lines.Where(l => l.StartsWith("ad:")));
+		Game.Hold("Escape", 0);
+		string[] ads = { "ad: BannerView YOUR_BANNER_AD_UNIT_ID ", "ad: InterstitialAd YOUR_INTERSTITIAL_AD_UNIT_ID " };
+		Assert.Equal(new[] { ads[0] + "loaded", ads[1] + "loaded", ads[0] + "destroyed", ads[1] + "destroyed" },
+			Lines.SkipWhile(l => l != "scene: Level1").Where(l => l.StartsWith("ad:")));
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Google's Mobile Ads plug-in (GoogleMobileAds.Api): no network; an ad loads at once and prints a line when loaded and shown.
+// Stand-in for Google's Mobile Ads plug-in (GoogleMobileAds.Api): no network; an ad loads at once and prints a line when loaded, shown and destroyed.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -34,6 +34,12 @@ namespace GoogleMobileAds.Api
 		public bool IsLoaded() => loaded;
 
 		public void Show() => Console.WriteLine("ad: " + GetType().Name + " " + adUnitId + " shown");
+
+		public void Destroy()
+		{
+			loaded = false;
+			Console.WriteLine("ad: " + GetType().Name + " " + adUnitId + " destroyed");
+		}
 	}
 
 	public class BannerView : Ad

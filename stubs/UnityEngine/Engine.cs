@@ -89,18 +89,25 @@ namespace UnityEngine
 		{
 			destroys.RemoveAll(d => d.gameObject == gameObject);
 			if (delay > 0) { destroys.Add((gameObject, Time.time + delay)); return; }
-			gameObject.destroyed = true;
+			Ended(gameObject);
 			objects.Remove(gameObject);
 			invokes.RemoveAll(i => i.script.gameObject == gameObject);
 			foreach (Transform child in gameObject.transform) Destroy(child.gameObject, 0);
 			gameObject.transform.parent = null;
 		}
 
+		// A destroyed object's scripts that have started get OnDestroy.
+		static void Ended(GameObject gameObject)
+		{
+			gameObject.destroyed = true;
+			foreach (var script in gameObject.components.OfType<MonoBehaviour>().Where(s => s.started).ToList()) Call(script, "OnDestroy");
+		}
+
 		// Ends the scene and has the host build the one named, as Application.LoadLevel does at the end of a frame.
 		public static void Load(string level)
 		{
 			pendingLevel = null;
-			foreach (var o in objects) o.destroyed = true;
+			foreach (var o in objects) Ended(o);
 			objects.Clear();
 			invokes.Clear();
 			coroutines.Clear();

@@ -613,4 +613,10 @@ public class CharacterController : MonoBehaviour
             interstitial.Show();
     }
 
+    private void OnDestroy()
+    {
+        bannerView.Destroy();
+        interstitial.Destroy();
+    }
+
 }

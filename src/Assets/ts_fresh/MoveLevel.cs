@@ -16,7 +16,7 @@ public class MoveLevel : MonoBehaviour
         {
             if (transform.position.x > -16)
             {
-                transform.Translate(-0.0035f, 0f, 0f);
+                transform.Translate(-0.175f * Time.deltaTime, 0f, 0f);
             }
         }
 

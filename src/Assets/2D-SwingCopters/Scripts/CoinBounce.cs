@@ -38,14 +38,14 @@ public class CoinBounce : MonoBehaviour {
 			
 			if (DownUp) {
 				if (!Horizontal) {
-					transform.localPosition = new Vector3 (xOffSet + transform.localPosition.x, yOffSet + Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.z);
+					transform.localPosition = new Vector3 (transform.localPosition.x, yOffSet + Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.z);
 				} 
 				else {
 					if (!HorizSign) {
-						transform.localPosition = new Vector3 (xOffSet + Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, yOffSet + transform.localPosition.y, transform.localPosition.z);
+						transform.localPosition = new Vector3 (xOffSet + Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.y, transform.localPosition.z);
 					}
 					else {
-						transform.localPosition = new Vector3 (xOffSet - Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, yOffSet + transform.localPosition.y, transform.localPosition.z);
+						transform.localPosition = new Vector3 (xOffSet - Mathf.Sin ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.y, transform.localPosition.z);
 
 					}
 
@@ -58,9 +58,9 @@ public class CoinBounce : MonoBehaviour {
 			if (UpDown) {
 
 				if (!Horizontal) {
-					transform.localPosition = new Vector3 (xOffSet + transform.localPosition.x, yOffSet + Mathf.Cos ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.z);
+					transform.localPosition = new Vector3 (transform.localPosition.x, yOffSet + Mathf.Cos ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.z);
 				} else {
-					transform.localPosition = new Vector3 (xOffSet + Mathf.Cos ((Time.time - Delay) * movSpeed) * Magnitude, yOffSet + transform.localPosition.y, transform.localPosition.z);
+					transform.localPosition = new Vector3 (xOffSet + Mathf.Cos ((Time.time - Delay) * movSpeed) * Magnitude, transform.localPosition.y, transform.localPosition.z);
 				
 				} 
 				DownUp = false;
