@@ -35,11 +35,7 @@ namespace GoogleMobileAds.Api
 
 		public void Show() => Console.WriteLine("ad: " + GetType().Name + " " + adUnitId + " shown");
 
-		public void Destroy()
-		{
-			loaded = false;
-			Console.WriteLine("ad: " + GetType().Name + " " + adUnitId + " destroyed");
-		}
+		public void Destroy() => Console.WriteLine("ad: " + GetType().Name + " " + adUnitId + " destroyed");
 	}
 
 	public class BannerView : Ad

@@ -100,7 +100,7 @@ namespace UnityEngine
 		static void Ended(GameObject gameObject)
 		{
 			gameObject.destroyed = true;
-			foreach (var script in gameObject.components.OfType<MonoBehaviour>().Where(s => s.started).ToList()) Call(script, "OnDestroy");
+			foreach (var script in gameObject.components.OfType<MonoBehaviour>().Where(s => s.started)) Call(script, "OnDestroy");
 		}
 
 		// Ends the scene and has the host build the one named, as Application.LoadLevel does at the end of a frame.
