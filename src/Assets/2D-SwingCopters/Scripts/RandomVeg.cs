@@ -51,7 +51,7 @@ public class RandomVeg : MonoBehaviour {
 
 	} // end Stabilization
 
-	Vector3 Random_SetCoin(Transform transform, int Result, string SyncGroupValue) {
+	Vector3 Random_SetVeg(Transform transform, int Result, string SyncGroupValue) {
 
 		SpriteRenderer sprite = transform.GetComponent<SpriteRenderer> ();
 
@@ -120,7 +120,7 @@ public class RandomVeg : MonoBehaviour {
 
 		return ResultVector;
 
-	} // end Random_SetCoin
+	} // end Random_SetVeg
 
 	// Use this for initialization
 	void Start () {
@@ -164,7 +164,7 @@ public class RandomVeg : MonoBehaviour {
 		}
 
 
-		 transform.position = Random_SetCoin (transform, RandomSeed, SyncGroup); 
+		 transform.position = Random_SetVeg (transform, RandomSeed, SyncGroup); 
 
 
 	
