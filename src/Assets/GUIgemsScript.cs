@@ -46,9 +46,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (pinkGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (pinkGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Pink_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Pink_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             pinkGemScaledUp = false;
             timer = 0f;
@@ -56,9 +56,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (blueGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (blueGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Blue_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Blue_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             blueGemScaledUp = false;
             timer = 0f;
@@ -66,9 +66,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (greenGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (greenGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Green_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Green_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             greenGemScaledUp = false;
             timer = 0f;
@@ -76,9 +76,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (aquaGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (aquaGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Aqua_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Aqua_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             aquaGemScaledUp = false;
             timer = 0f;
@@ -86,9 +86,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (goldGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (goldGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Gold_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Gold_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             goldGemScaledUp = false;
             timer = 0f;
@@ -96,9 +96,9 @@ public class GUIgemsScript : MonoBehaviour {
         if (orangeGemScaledUp == true && timer <= 1f) timer += Time.deltaTime;
         else if (orangeGemScaledUp == true && timer > 0.5f) {
             this.transform.localScale = new Vector3(0.6f, 0.6f, 1f);
-            GameObject peaPS = (GameObject)Instantiate(Resources.Load("Red_S"));
-            peaPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
-            peaPS.GetComponent<ParticleSystem>().Play();
+            GameObject socketPS = (GameObject)Instantiate(Resources.Load("Red_S"));
+            socketPS.transform.position = new Vector2(this.gameObject.transform.position.x, this.gameObject.transform.position.y);
+            socketPS.GetComponent<ParticleSystem>().Play();
             GetComponent<AudioSource>().PlayOneShot(gemToSocket, 1.5f);
             orangeGemScaledUp = false;
             timer = 0f;
