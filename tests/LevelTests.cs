@@ -37,7 +37,7 @@ public class LevelTests : GameTest
 		var start = background.position.x;
 		Game.Wait(1);
 		Assert.Equal(4, Monster.GetComponent<Rigidbody2D>().velocity.x);
-		Assert.Equal(start - 50 * 0.0035f, background.position.x, 0.001);
+		Assert.Equal(start - 0.175f, background.position.x, 0.001);
 
 		CharacterController.canMove = false;
 		Game.Frame();
